@@ -47,4 +47,52 @@ public class PageTests
         Assert.Equal(1, next.selectDropdown.value);
         AssertShows(next, Shipped("xmlMenu"), 1);
     }
+
+    [Fact]
+    public void EveryPageShowsTheTextsOfTheSavedLanguage()
+    {
+        string[] pages = { "xmlInfo", "xmlInfo1", "xmlInfo2", "xmlInfo3", "xmlInfo4", "xmlModules", "xmlModules2",
+            "xmlModules3", "xmlModules4", "xmlModules5", "xmlModules6", "xmlModules7", "xmlModules8", "xmlModules9",
+            "xmlModules10", "xmlModules11", "xmlModules12", "xmlBonus" };
+        foreach (string page in pages)
+        {
+            for (int language = 0; language < 2; language++)
+            {
+                PlayerPrefs.SetInt("langue", language);
+                AssertShows(Scene.Open(page), Shipped(page), language);
+            }
+        }
+    }
+
+    [Theory]
+    [InlineData("xmlInfo1", "PLUS")]
+    [InlineData("xmlInfo2", "TOTAL")]
+    [InlineData("xmlInfo3", "MINUS")]
+    public void LessonPagesStoreTheirAchievement(string page, string achievement)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            Scene.Open(page);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("achievement stored: " + achievement, output.ToString());
+    }
+
+    [Fact]
+    public void ALanguageLackingAnElementLeavesThatLabelEmpty()
+    {
+        PlayerPrefs.SetInt("langue", 1);
+        string xml = "<languages><language><Name>English</Name><title>Table</title><about>About</about></language>"
+            + "<language><Name>Français</Name><title>Tableau</title><additions>Additions</additions></language></languages>";
+        xmlInfo2 page = (xmlInfo2)Scene.Open("xmlInfo2", xml);
+        Assert.Equal("Tableau", page.textTitle.text);
+        Assert.Equal("Additions", page.textAdditions.text);
+        Assert.True(string.IsNullOrEmpty(page.textAbout.text));
+    }
 }
