@@ -34,29 +34,24 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         const string FileName = "playerprefs.txt";
-        static Dictionary<string, int> values;
+        // Read on first use of PlayerPrefs.
+        static readonly Dictionary<string, int> Values = Load();
 
-        static Dictionary<string, int> Values
+        static Dictionary<string, int> Load()
         {
-            get
+            Dictionary<string, int> values = new Dictionary<string, int>();
+            if (File.Exists(FileName))
             {
-                if (values == null)
+                foreach (string line in File.ReadAllLines(FileName))
                 {
-                    values = new Dictionary<string, int>();
-                    if (File.Exists(FileName))
+                    int equals = line.IndexOf('=');
+                    if (equals > 0 && int.TryParse(line.Substring(equals + 1), out int value))
                     {
-                        foreach (string line in File.ReadAllLines(FileName))
-                        {
-                            int equals = line.IndexOf('=');
-                            if (equals > 0 && int.TryParse(line.Substring(equals + 1), out int value))
-                            {
-                                values[line.Substring(0, equals)] = value;
-                            }
-                        }
+                        values[line.Substring(0, equals)] = value;
                     }
                 }
-                return values;
             }
+            return values;
         }
 
         public static int GetInt(string key, int defaultValue)
