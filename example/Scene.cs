@@ -1,6 +1,7 @@
 // Plays Unity's part for one page: builds it as its scene would, then calls Awake, Start and one
 // Update by name, and prints its labels. Usage: dotnet run -- <page class> [drop-down option]
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -57,10 +58,17 @@ public static class Scene
         Print(page);
         if (args.Length > 1)
         {
+            // The drop-down has one option a language element, so only those can be clicked.
+            int languages = ((ICollection)page.GetType().GetField("languages", Methods).GetValue(page)).Count;
+            if (!int.TryParse(args[1], out int option) || option < 0 || option >= languages)
+            {
+                Console.Error.WriteLine("the drop-down's options are 0 to " + (languages - 1));
+                return 1;
+            }
             // A click on option n of the drop-down: its value changes and the bound handler runs.
             foreach (FieldInfo field in page.GetType().GetFields())
             {
-                if (field.FieldType == typeof(Dropdown)) ((Dropdown)field.GetValue(page)).value = int.Parse(args[1]);
+                if (field.FieldType == typeof(Dropdown)) ((Dropdown)field.GetValue(page)).value = option;
             }
             Call(page, "ValueChangeCheck");
             Call(page, "Update");

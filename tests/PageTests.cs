@@ -46,6 +46,10 @@ public class PageTests
         xmlMenu next = (xmlMenu)Scene.Open("xmlMenu");
         Assert.Equal(1, next.selectDropdown.value);
         AssertShows(next, Shipped("xmlMenu"), 1);
+
+        // An option the drop-down lacks is refused, and the saved choice stays.
+        Assert.Equal(1, typeof(Scene).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "xmlMenu", "2" } }));
+        Assert.Equal(1, PlayerPrefs.GetInt("langue", 0));
     }
 
     [Fact]
