@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public static class Scene
 {
-    const BindingFlags Methods = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+    const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
     /// <summary>
     /// Builds the page with a new Text in each Text field, a new Dropdown in each Dropdown field and
@@ -25,7 +25,7 @@ public static class Scene
             if (field.FieldType == typeof(Text)) field.SetValue(component, new Text());
             if (field.FieldType == typeof(Dropdown)) field.SetValue(component, new Dropdown());
         }
-        dictionaryText ??= File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dictionaries", page + ".xml"));
+        dictionaryText ??= Dictionary(page);
         type.GetField("dictionary").SetValue(component, new TextAsset(dictionaryText));
         Call(component, "Awake");
         Call(component, "Start");
@@ -33,10 +33,16 @@ public static class Scene
         return component;
     }
 
+    /// <summary>The page's shipped dictionary: dictionaries/&lt;page&gt;.xml beside the program.</summary>
+    public static string Dictionary(string page)
+    {
+        return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dictionaries", page + ".xml"));
+    }
+
     /// <summary>Calls the page's method of that name, where it has one, as Unity does.</summary>
     public static void Call(MonoBehaviour page, string method)
     {
-        page.GetType().GetMethod(method, Methods, Type.EmptyTypes)?.Invoke(page, null);
+        page.GetType().GetMethod(method, Members, Type.EmptyTypes)?.Invoke(page, null);
     }
 
     static void Print(MonoBehaviour page)
@@ -59,7 +65,7 @@ public static class Scene
         if (args.Length > 1)
         {
             // The drop-down has one option a language element, so only those can be clicked.
-            int languages = ((ICollection)page.GetType().GetField("languages", Methods).GetValue(page)).Count;
+            int languages = ((ICollection)page.GetType().GetField("languages", Members).GetValue(page)).Count;
             if (!int.TryParse(args[1], out int option) || option < 0 || option >= languages)
             {
                 Console.Error.WriteLine("the drop-down's options are 0 to " + (languages - 1));

@@ -11,11 +11,6 @@ using Xunit;
 
 public class PageTests
 {
-    static string Shipped(string page)
-    {
-        return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "dictionaries", page + ".xml"));
-    }
-
     // Each Text field textX shows the text of element x in the given language block.
     static void AssertShows(MonoBehaviour page, string xml, int language)
     {
@@ -36,16 +31,16 @@ public class PageTests
     {
         PlayerPrefs.SetInt("langue", 0);
         xmlMenu menu = (xmlMenu)Scene.Open("xmlMenu");
-        AssertShows(menu, Shipped("xmlMenu"), 0);
+        AssertShows(menu, Scene.Dictionary("xmlMenu"), 0);
 
         menu.selectDropdown.value = 1;
         menu.ValueChangeCheck();
         Scene.Call(menu, "Update");
-        AssertShows(menu, Shipped("xmlMenu"), 1);
+        AssertShows(menu, Scene.Dictionary("xmlMenu"), 1);
 
         xmlMenu next = (xmlMenu)Scene.Open("xmlMenu");
         Assert.Equal(1, next.selectDropdown.value);
-        AssertShows(next, Shipped("xmlMenu"), 1);
+        AssertShows(next, Scene.Dictionary("xmlMenu"), 1);
 
         // An option the drop-down lacks is refused, and the saved choice stays.
         Assert.Equal(1, typeof(Scene).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "xmlMenu", "2" } }));
@@ -63,7 +58,7 @@ public class PageTests
             for (int language = 0; language < 2; language++)
             {
                 PlayerPrefs.SetInt("langue", language);
-                AssertShows(Scene.Open(page), Shipped(page), language);
+                AssertShows(Scene.Open(page), Scene.Dictionary(page), language);
             }
         }
     }
