@@ -298,11 +298,11 @@ public class xmlModules3 : MonoBehaviour
 
         // Matches language elements at any depth, in document order. That order fixes each
         // language's index in languages.
-        foreach(System.Object o in xmlDoc.GetElementsByTagName("language"))
+        foreach(XmlNode node in xmlDoc.GetElementsByTagName("language"))
         {
         	// Only direct children are read. Text nested deeper is included in InnerText of its
         	// parent element, with its tags removed.
-        	XmlNodeList paragraphList = ((XmlNode)o).ChildNodes;
+        	XmlNodeList paragraphList = node.ChildNodes;
 
         	// A fresh dictionary per language, so keys from one language never carry over into
         	// another.

@@ -276,10 +276,10 @@ public class xmlModules4 : MonoBehaviour
         xmlDoc.LoadXml(dictionary.text); // load the file.
 
         // Document order of the language elements, at any depth, determines each language's index.
-        foreach(System.Object o in xmlDoc.GetElementsByTagName("language"))
+        foreach(XmlNode node in xmlDoc.GetElementsByTagName("language"))
         {
         	// Only direct children become entries. Nested markup is flattened into InnerText.
-        	XmlNodeList paragraphList = ((XmlNode)o).ChildNodes;
+        	XmlNodeList paragraphList = node.ChildNodes;
 
         	obj = new Dictionary<string,string>();
 
