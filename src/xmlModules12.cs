@@ -271,9 +271,9 @@ public class xmlModules12 : MonoBehaviour {
 		// The index of each language is its position among all "language" elements in the file,
 		// nested ones included, in document order. Reordering the XML changes which language each
 		// saved index selects.
-		foreach (XmlNode x in xmlDoc.GetElementsByTagName("language")) 
+		foreach (XmlNode node in xmlDoc.GetElementsByTagName("language")) 
 		{
-			XmlNodeList node = x.ChildNodes;
+			XmlNodeList nodeList = node.ChildNodes;
 
 
 			// A new dictionary is made for each language, so list entries never share storage even
@@ -282,7 +282,7 @@ public class xmlModules12 : MonoBehaviour {
 
 			// ChildNodes also contains text and comment nodes, whose names match none of the
 			// checks, so they are skipped along with any element that has an unlisted name.
-			foreach (XmlNode i in node) {
+			foreach (XmlNode i in nodeList) {
 				//listest
 
 

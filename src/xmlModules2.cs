@@ -279,9 +279,9 @@ public class xmlModules2 : MonoBehaviour {
 		// The index of each language is its position among all "language" elements in the file,
 		// nested ones included, in document order. For example, the second language element
 		// becomes index 1, which a saved value of 1 selects.
-		foreach (XmlNode x in xmlDoc.GetElementsByTagName("language")) 
+		foreach (XmlNode node in xmlDoc.GetElementsByTagName("language")) 
 		{
-			XmlNodeList node = x.ChildNodes;
+			XmlNodeList nodeList = node.ChildNodes;
 
 
 			// A new dictionary is made for each language, so list entries never share storage even
@@ -290,7 +290,7 @@ public class xmlModules2 : MonoBehaviour {
 
 			// ChildNodes also contains text and comment nodes, whose names match none of the
 			// checks, so they are skipped along with any element that has an unlisted name.
-			foreach (XmlNode i in node) {
+			foreach (XmlNode i in nodeList) {
 				//listest
 
 
